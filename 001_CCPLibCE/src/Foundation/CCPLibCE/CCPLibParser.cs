@@ -1,0 +1,9 @@
+namespace CCPLib
+{
+	public class CCPLibParser
+	{
+		private CCPLibParser(string text)
+		{
+		}
+	}
+}
