@@ -44,7 +44,7 @@ namespace Nautilus.CCPLib
 		/// <returns>PAN as string</returns>
 		public override string ToString()
 		{
-			return "Demo";
+			return _value;
 		}
 
 		//Public Properties
@@ -55,7 +55,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _iin;
 			}
 		}
 		/// <summary>
@@ -65,7 +65,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _iai;
 			}
 		}
 		/// <summary>
@@ -75,7 +75,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _ii;
 			}
 		}
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _cc;
 			}
 		}
 		/// <summary>
@@ -95,7 +95,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _mii;
 			}
 		}
 		/// <summary>
