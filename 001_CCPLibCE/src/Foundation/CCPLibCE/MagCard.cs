@@ -90,14 +90,14 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _track2;
 			}
 		}
 		public string Track3
 		{
 			get
 			{
-				return "Demo";
+				return _track3;
 			}
 		}
 		public bool Track1IsPresent
