@@ -50,7 +50,7 @@ namespace Nautilus.CCPLib
 			_ValidDate = false;  
 			_Valid = false;
 
-			Match m = Regex.Match(text, @"^B(?<PAN>\d{7,19})\^(?<CC>\d{3})?(?<SURNAME>.+?)/(?<NAME>.*?)\^(^|(?<EY>\d\d)(?<EM>\d\d))(^|(?<SC>\d{3}))(?<DD>\d*)?");
+			Match m = Regex.Match(text, @"^B(?<PAN>\d{7,19})\^(?<CC>\d{3})?(?<SURNAME>.+?)/(?<NAME>.*?)\^(\^|(?<EY>\d\d)(?<EM>\d\d))(\^|(?<SC>\d{3}))(?<DD>\d*)?");
 
 			if(m.Length == 0)
 			{
@@ -64,7 +64,8 @@ namespace Nautilus.CCPLib
 			_expYear = m.Groups["EY"].ToString();
 			_expMonth = m.Groups["EM"].ToString();
 
-			int month = int.Parse(_expMonth);
+			int month;
+			int.TryParse(_expMonth, out month);
 			_ValidDate =  (month >= 1 && month <= 12);
 
 			if(!_ValidDate)
@@ -116,7 +117,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _CC;
 			}
 		}
 		/// <summary>
@@ -126,7 +127,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _expYear;
 			}
 		}
 
@@ -137,7 +138,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _expMonth;
 			}
 		}
 		/// <summary>
@@ -147,7 +148,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _SC;
 			}
 		}
 		/// <summary>
@@ -157,7 +158,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _DD;
 			}
 		}
 		/// <summary>
