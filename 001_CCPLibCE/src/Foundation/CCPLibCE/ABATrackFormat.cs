@@ -91,7 +91,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _CC;
 			}
 		}
 		/// <summary>
@@ -101,7 +101,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _expYear;
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _expMonth;
 			}
 		}
 		/// <summary>
@@ -122,7 +122,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _SC;
 			}
 		}
 		/// <summary>
@@ -132,7 +132,7 @@ namespace Nautilus.CCPLib
 		{
 			get
 			{
-				return "Demo";
+				return _DD;
 			}
 		}
 		/// <summary>
