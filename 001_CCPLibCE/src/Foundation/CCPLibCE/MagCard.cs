@@ -30,6 +30,7 @@ namespace Nautilus.CCPLib
 			_track3 = "";
 			_text = "";
 
+			int first = text.IndexOf('%') < 0 ? 1 : 0;  //Without the track 1 start sentinel the first track read is track 2
 			text = Regex.Replace(text, @"^.*?%", @";", RegexOptions.Singleline);  //Replace leading ascii characters (not % sign)
 			text = Regex.Replace(text, @"[\f\n\r\t\v]", @"", RegexOptions.Singleline);  //Remove all ascii control characters
 
@@ -40,19 +41,19 @@ namespace Nautilus.CCPLib
 
 			MatchCollection m = Regex.Matches(text, @";(?<track>[^\?]*)\?", RegexOptions.Singleline);
 
-			if (m.Count > 0)
+			if (first == 0 && m.Count > 0)
 			{
 				_track1 = m[0].Groups["track"].ToString();
 			}
 
-			if (m.Count > 1)
+			if (m.Count > 1 - first)
 			{
-				_track2 = m[1].Groups["track"].ToString();
+				_track2 = m[1 - first].Groups["track"].ToString();
 			}
 
-			if (m.Count > 2)
+			if (m.Count > 2 - first)
 			{
-				_track3 = m[2].Groups["track"].ToString();
+				_track3 = m[2 - first].Groups["track"].ToString();
 			}
 
 			if (_track1.Length != 0)
