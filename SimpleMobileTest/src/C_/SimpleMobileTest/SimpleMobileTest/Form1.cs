@@ -52,12 +52,12 @@ namespace SimpleMobileTest
                     LB_out.Items.Add("  PAN: " + card_format.PAN.ToString());
                     if (card_format.PAN.Valid == true)
                     {
-                        PrimaryAccountNumber tmp = card_format.PAN;
-                        LB_out.Items.Add("    CountryCode: " + tmp.CountryCode );
-                            LB_out.Items.Add("    Individual Account Ident.: " + tmp.IndividualAccountIdentifier );
-                            LB_out.Items.Add("    Issure Identifire: " + tmp.IssuerIdentifier );
-                            LB_out.Items.Add("    Issure Identifire Number: " + tmp.IssuerIdentifierNumber );
-                            LB_out.Items.Add("    Major Industry Ident.: " + tmp.MajorIndustryIdentifier );
+                        PrimaryAccountNumber pan = card_format.PAN;
+                        LB_out.Items.Add("    CountryCode: " + pan.CountryCode );
+                            LB_out.Items.Add("    Individual Account Ident.: " + pan.IndividualAccountIdentifier );
+                            LB_out.Items.Add("    Issure Identifire: " + pan.IssuerIdentifier );
+                            LB_out.Items.Add("    Issure Identifire Number: " + pan.IssuerIdentifierNumber );
+                            LB_out.Items.Add("    Major Industry Ident.: " + pan.MajorIndustryIdentifier );
                     }
                     if (card_format.IsDateValid == true)
                         LB_out.Items.Add("  Expiry date(valid): Month " + card_format.ExpiryMonth.ToString() +
@@ -78,12 +78,12 @@ namespace SimpleMobileTest
                     LB_out.Items.Add("  PAN: " + card_format.PAN.ToString());
                     if (card_format.PAN.Valid == true)
                     {
-                        PrimaryAccountNumber tmp = card_format.PAN;
-                        LB_out.Items.Add("    CountryCode: " + tmp.CountryCode );
-                            LB_out.Items.Add("    Individual Account Ident.: " + tmp.IndividualAccountIdentifier );
-                            LB_out.Items.Add("    Issure Identifire: " + tmp.IssuerIdentifier );
-                            LB_out.Items.Add("    Issure Identifire Number: " + tmp.IssuerIdentifierNumber );
-                            LB_out.Items.Add("    Major Industry Ident.: " + tmp.MajorIndustryIdentifier );
+                        PrimaryAccountNumber pan = card_format.PAN;
+                        LB_out.Items.Add("    CountryCode: " + pan.CountryCode );
+                            LB_out.Items.Add("    Individual Account Ident.: " + pan.IndividualAccountIdentifier );
+                            LB_out.Items.Add("    Issure Identifire: " + pan.IssuerIdentifier );
+                            LB_out.Items.Add("    Issure Identifire Number: " + pan.IssuerIdentifierNumber );
+                            LB_out.Items.Add("    Major Industry Ident.: " + pan.MajorIndustryIdentifier );
                     }
                     if (card_format.IsDateValid == true)
                         LB_out.Items.Add("  Expiry date(valid): Month " + card_format.ExpiryMonth.ToString() +
