@@ -59,7 +59,7 @@ namespace Nautilus.CCPLib
 
 			_PAN.ExtractData(m.Groups["PAN"].ToString());
 			_Surname = m.Groups["SURNAME"].ToString();
-			_FirstName = m.Groups["NAME"].ToString().TrimEnd(new char[] {});  //Trim all trailing spaces
+			_FirstName = m.Groups["NAME"].ToString().TrimEnd();  //Trim all trailing spaces
 			_CC = m.Groups["CC"].ToString();
 			_expYear = m.Groups["EY"].ToString();
 			_expMonth = m.Groups["EM"].ToString();
